@@ -1,0 +1,10 @@
+namespace CallaTor
+{
+    public partial class CopyrightForm : Form
+    {
+        public CopyrightForm()
+        {
+            InitializeComponent();
+        }
+    }
+}
