@@ -387,8 +387,8 @@ namespace CallaTor
         {
 
             // The keep-data question is asked before the input is checked, so the user is prompted
-            // even when the box is empty. Yes adds -k to keep data, No removes it, and Cancel runs
-            // nothing.
+            // even when the box is empty. Yes runs pm uninstall -k to keep data (adb uninstall
+            // refuses -k), No removes it, and Cancel runs nothing.
             DialogResult dialogResult = MessageBox.Show("保留数据?", "警告", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             // Empty or all-space input is rejected before the character check, because an empty
             // package name would pass the regex.
@@ -405,7 +405,7 @@ namespace CallaTor
             {
                 if (dialogResult == DialogResult.Yes)
                 {
-                    ToolsLib.DoJob("adb uninstall -k " + UninstalAppTextBox.Text);
+                    ToolsLib.DoJob("adb shell pm uninstall -k " + UninstalAppTextBox.Text);
                 }
                 else if (dialogResult == DialogResult.No)
                 {
@@ -416,7 +416,7 @@ namespace CallaTor
             {
                 if (dialogResult == DialogResult.Yes)
                 {
-                    ToolsLib.DoJob("adb -s " + deviceBox.Text + " uninstall -k " + UninstalAppTextBox.Text);
+                    ToolsLib.DoJob("adb -s " + deviceBox.Text + " shell pm uninstall -k " + UninstalAppTextBox.Text);
                 }
                 else if (dialogResult == DialogResult.No)
                 {
@@ -442,7 +442,7 @@ namespace CallaTor
             if (ChooseDeviceCheckBox.Checked == false)
             {
                 // disable-user disables the package for the user. The matching enable path below
-                // uses "enable" without a device and "enable-user" with one.
+                // uses "enable", with or without a device.
                 ToolsLib.DoJob("adb shell pm disable-user " + EnableAppTextBox.Text);
             }
             else
@@ -470,7 +470,7 @@ namespace CallaTor
             }
             else
             {
-                ToolsLib.DoJob("adb -s " + deviceBox.Text + " shell pm enable-user " + EnableAppTextBox.Text);
+                ToolsLib.DoJob("adb -s " + deviceBox.Text + " shell pm enable " + EnableAppTextBox.Text);
             }
         }
 

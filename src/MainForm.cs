@@ -132,6 +132,12 @@ namespace CallaTor
 
         private void APKPathConfigTboxdrog(object sender, EventArgs e)
         {
+            // Wired to DragEnter: a dragged file is accepted and its path lands in the box.
+            if (e is DragEventArgs drag && drag.Data.GetData(DataFormats.FileDrop) is string[] files)
+            {
+                drag.Effect = DragDropEffects.Copy;
+                APKPathConfigTbox.Text = files[0];
+            }
         }
 
         /// <summary>
