@@ -28,6 +28,7 @@ class Watch:
                       "ro.build.version.release": "8.1.0", "ro.build.version.sdk": "27"}
         self.density, self.size = None, None
         self.packages = {"com.android.settings": True}  # name: enabled
+        self.kept = set()  # uninstalled with -k: their data stays
         self.imes = {"com.android.inputmethod.latin/.LatinIME": True,
                      "com.standin.pinyin/.PinyinIME": False}  # id: enabled
         self.secure = {"default_input_method": "com.android.inputmethod.latin/.LatinIME"}
@@ -94,15 +95,21 @@ class Watch:
         if sub == "install" and names:
             if names[0] not in self.files:
                 return "Failure [INSTALL_FAILED_INVALID_URI]\n", 1
-            self.packages[names[0].rsplit("/", 1)[-1][:-4]] = True
+            name = names[0].rsplit("/", 1)[-1][:-4]
+            self.packages[name] = True
+            self.kept.discard(name)
             return "Success\n", 0
         if sub == "uninstall" and names:
             if self.packages.pop(names[0], None) is None:
                 return "Failure [DELETE_FAILED_INTERNAL_ERROR]\n", 1
+            if "-k" in rest:
+                self.kept.add(names[0])
             return "Success\n", 0
         if sub == "list" and rest[:1] == ["packages"]:
-            wanted = {"-d": [False], "-e": [True]}.get(rest[1] if len(rest) > 1 else "", [True, False])
-            return "".join("package:%s\n" % p for p, on in sorted(self.packages.items()) if on in wanted), 0
+            flags = rest[1:]
+            shown = [p for p, on in self.packages.items() if ("-d" not in flags or not on) and ("-e" not in flags or on)]
+            shown += self.kept if "-u" in flags else []
+            return "".join("package:%s\n" % p for p in sorted(shown)), 0
         if sub in ("enable", "disable", "disable-user") and names:
             if names[0] not in self.packages:
                 return "Error: Unknown package: %s\n" % names[0], 1
