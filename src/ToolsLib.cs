@@ -55,7 +55,7 @@ namespace CallaTor
             using Process process = Shell(command, true);
             string output = process.StandardOutput.ReadToEnd();
             process.WaitForExit();
-            return output.Replace("\r", "").Replace("\n", "\r\n");
+            return output;
         }
 
         private static Process Shell(string command, bool redirect)

@@ -35,20 +35,20 @@ class Watch:
         self.files = {}
 
     def run(self, line):
-        """Runs one shell command line; returns its output and exit code."""
+        """Runs one shell command line; returns its output."""
         lexer = shlex.shlex(line, posix=True, punctuation_chars="<>")
         lexer.whitespace_split = True
         try:
             words = list(lexer)
         except ValueError as error:
-            return "/system/bin/sh: syntax error: %s\n" % error, 2
+            return "/system/bin/sh: syntax error: %s\n" % error
         # Redirections such as adb's "</dev/null" are dropped with their target.
         args = [w for i, w in enumerate(words) if w[0] not in "<>" and (i == 0 or words[i - 1][0] not in "<>")]
         if not args:
-            return "", 0
+            return ""
         handler = getattr(self, "cmd_" + args[0], None)
         if handler is None:
-            return "/system/bin/sh: %s: not found\n" % args[0], 127
+            return "/system/bin/sh: %s: not found\n" % args[0]
         with self.lock:
             return handler(args[1:])
 
@@ -56,88 +56,88 @@ class Watch:
         if args[:1] == ["density"]:
             if len(args) == 1:
                 out = "Physical density: 320\n"
-                return out + ("Override density: %s\n" % self.density if self.density else ""), 0
+                return out + ("Override density: %s\n" % self.density if self.density else "")
             if args[1] != "reset" and not args[1].isdigit():
-                return "Error: wrong density\n", 255
+                return "Error: wrong density\n"
             self.density = None if args[1] == "reset" else args[1]
-            return "", 0
+            return ""
         if args[:1] == ["size"]:
             if len(args) == 1:
                 out = "Physical size: 320x360\n"
-                return out + ("Override size: %s\n" % self.size if self.size else ""), 0
+                return out + ("Override size: %s\n" % self.size if self.size else "")
             width, _, height = args[1].partition("x")
             if args[1] != "reset" and not (width.isdigit() and height.isdigit()):
-                return "Error: bad size %s\n" % args[1], 255
+                return "Error: bad size %s\n" % args[1]
             self.size = None if args[1] == "reset" else args[1]
-            return "", 0
-        return "usage: wm [size|density] [reset|VALUE]\n", 255
+            return ""
+        return "usage: wm [size|density] [reset|VALUE]\n"
 
     def cmd_getprop(self, args):
         if not args:
-            return "".join("[%s]: [%s]\n" % item for item in sorted(self.props.items())), 0
-        return self.props.get(args[0], "") + "\n", 0
+            return "".join("[%s]: [%s]\n" % item for item in sorted(self.props.items()))
+        return self.props.get(args[0], "") + "\n"
 
     def cmd_setprop(self, args):
         if len(args) != 2:
-            return "usage: setprop NAME VALUE\n", 1
+            return "usage: setprop NAME VALUE\n"
         self.props[args[0]] = args[1]
-        return "", 0
+        return ""
 
     def cmd_rm(self, args):
         for path in [a for a in args if not a.startswith("-")]:
             if self.files.pop(path, None) is None and "-f" not in args:
-                return "rm: %s: No such file or directory\n" % path, 1
-        return "", 0
+                return "rm: %s: No such file or directory\n" % path
+        return ""
 
     def cmd_pm(self, args):
         sub, rest = (args[0], args[1:]) if args else ("", [])
         names = [a for a in rest if not a.startswith("-")]
         if sub == "install" and names:
             if names[0] not in self.files:
-                return "Failure [INSTALL_FAILED_INVALID_URI]\n", 1
+                return "Failure [INSTALL_FAILED_INVALID_URI]\n"
             name = names[0].rsplit("/", 1)[-1][:-4]
             self.packages[name] = True
             self.kept.discard(name)
-            return "Success\n", 0
+            return "Success\n"
         if sub == "uninstall" and names:
             if self.packages.pop(names[0], None) is None:
-                return "Failure [DELETE_FAILED_INTERNAL_ERROR]\n", 1
+                return "Failure [DELETE_FAILED_INTERNAL_ERROR]\n"
             if "-k" in rest:
                 self.kept.add(names[0])
-            return "Success\n", 0
+            return "Success\n"
         if sub == "list" and rest[:1] == ["packages"]:
             flags = rest[1:]
             shown = [p for p, on in self.packages.items() if ("-d" not in flags or not on) and ("-e" not in flags or on)]
             shown += self.kept if "-u" in flags else []
-            return "".join("package:%s\n" % p for p in sorted(shown)), 0
+            return "".join("package:%s\n" % p for p in sorted(shown))
         if sub in ("enable", "disable", "disable-user") and names:
             if names[0] not in self.packages:
-                return "Error: Unknown package: %s\n" % names[0], 1
+                return "Error: Unknown package: %s\n" % names[0]
             self.packages[names[0]] = sub == "enable"
             state = "enabled" if sub == "enable" else sub.replace("disable", "disabled")
-            return "Package %s new state: %s\n" % (names[0], state), 0
-        return "Unknown command: %s\n" % sub, 1
+            return "Package %s new state: %s\n" % (names[0], state)
+        return "Unknown command: %s\n" % sub
 
     def cmd_ime(self, args):
         sub = args[0] if args else ""
         if sub == "list":
-            return "".join(i + "\n" for i, on in sorted(self.imes.items()) if on or "-a" in args), 0
+            return "".join(i + "\n" for i, on in sorted(self.imes.items()) if on or "-a" in args)
         if sub in ("enable", "set") and len(args) == 2:
             if args[1] not in self.imes:
-                return "Unknown input method %s cannot be enabled for user #0\n" % args[1], 1
+                return "Unknown input method %s cannot be enabled for user #0\n" % args[1]
             if sub == "enable":
                 self.imes[args[1]] = True
-                return "Input method %s: now enabled for user #0\n" % args[1], 0
+                return "Input method %s: now enabled for user #0\n" % args[1]
             if not self.imes[args[1]]:
-                return "Input method %s is not enabled\n" % args[1], 1
+                return "Input method %s is not enabled\n" % args[1]
             self.secure["default_input_method"] = args[1]
-            return "Input method %s selected for user #0\n" % args[1], 0
-        return "Unknown command: %s\n" % sub, 1
+            return "Input method %s selected for user #0\n" % args[1]
+        return "Unknown command: %s\n" % sub
 
     def cmd_settings(self, args):
         if args[:2] == ["get", "secure"] and len(args) == 3:
-            return self.secure.get(args[2], "null") + "\n", 0
-        return "usage: settings get secure KEY\n", 1
+            return self.secure.get(args[2], "null") + "\n"
+        return "usage: settings get secure KEY\n"
 
 
 class Stream:
@@ -208,7 +208,7 @@ class Connection:
         self.send(b"OKAY", stream.local, remote)
         name, _, rest = service.partition(":")
         if name == "shell" and rest:
-            output, _ = self.watch.run(rest)
+            output = self.watch.run(rest)
             self.queue(stream, output.encode(), close=True)
         elif name == "shell":
             self.queue(stream, PROMPT)
@@ -255,7 +255,7 @@ class Connection:
             if line == "exit":
                 self.queue(stream, b"", close=True)
                 return
-            output, _ = self.watch.run(line)
+            output = self.watch.run(line)
             self.queue(stream, output.replace("\n", "\r\n").encode() + PROMPT)
 
     def sync(self, stream):
