@@ -374,7 +374,7 @@ namespace CallaTor
             Form form = Application.OpenForms["激活输入法"];
             if (form == null || form.IsDisposed)
             {
-                var imeListForm = new IMEListForm();
+                using var imeListForm = new IMEListForm();
                 imeListForm.ShowDialog();
             }
         }
