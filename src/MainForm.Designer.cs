@@ -6,12 +6,12 @@ namespace CallaTor
         ///  Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        private CheckBox TopMostChickBox;
+        private CheckBox TopMostCheckBox;
         private MenuStrip menuStrip;
         private ToolStripMenuItem 菜单ToolStripMenuItem;
         private ToolStripMenuItem WirelessConnecterItem;
         private ToolStripMenuItem ADBToolItem;
-        private ToolStripMenuItem RestartABDServerItem;
+        private ToolStripMenuItem RestartADBServerItem;
         private ToolStripMenuItem CopyrightItem;
         private Button ADBInstallButton;
         private OpenFileDialog chooseAPKDialog;
@@ -45,12 +45,12 @@ namespace CallaTor
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
-            TopMostChickBox = new CheckBox();
+            TopMostCheckBox = new CheckBox();
             menuStrip = new MenuStrip();
             菜单ToolStripMenuItem = new ToolStripMenuItem();
             WirelessConnecterItem = new ToolStripMenuItem();
             ADBToolItem = new ToolStripMenuItem();
-            RestartABDServerItem = new ToolStripMenuItem();
+            RestartADBServerItem = new ToolStripMenuItem();
             CopyrightItem = new ToolStripMenuItem();
             APKPathConfigTbox = new TextBox();
             ADBInstallButton = new Button();
@@ -63,16 +63,16 @@ namespace CallaTor
             menuStrip.SuspendLayout();
             SuspendLayout();
             // 
-            // TopMostChickBox
+            // TopMostCheckBox
             // 
-            TopMostChickBox.AutoSize = true;
-            TopMostChickBox.Location = new Point(12, 122);
-            TopMostChickBox.Name = "TopMostChickBox";
-            TopMostChickBox.Size = new Size(61, 24);
-            TopMostChickBox.TabIndex = 0;
-            TopMostChickBox.Text = "置顶";
-            TopMostChickBox.UseVisualStyleBackColor = true;
-            TopMostChickBox.CheckedChanged += TopMostChickBoxChange;
+            TopMostCheckBox.AutoSize = true;
+            TopMostCheckBox.Location = new Point(12, 122);
+            TopMostCheckBox.Name = "TopMostCheckBox";
+            TopMostCheckBox.Size = new Size(61, 24);
+            TopMostCheckBox.TabIndex = 0;
+            TopMostCheckBox.Text = "置顶";
+            TopMostCheckBox.UseVisualStyleBackColor = true;
+            TopMostCheckBox.CheckedChanged += TopMostCheckBoxChange;
             // 
             // menuStrip
             // 
@@ -88,7 +88,7 @@ namespace CallaTor
             // 菜单ToolStripMenuItem
             // 
             菜单ToolStripMenuItem.BackColor = SystemColors.ControlLight;
-            菜单ToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { WirelessConnecterItem, ADBToolItem, RestartABDServerItem, CopyrightItem });
+            菜单ToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { WirelessConnecterItem, ADBToolItem, RestartADBServerItem, CopyrightItem });
             菜单ToolStripMenuItem.Name = "菜单ToolStripMenuItem";
             菜单ToolStripMenuItem.Size = new Size(53, 24);
             菜单ToolStripMenuItem.Text = "菜单";
@@ -107,12 +107,12 @@ namespace CallaTor
             ADBToolItem.Text = "ADB工具";
             ADBToolItem.Click += ADBToolItemClick;
             // 
-            // RestartABDServerItem
+            // RestartADBServerItem
             // 
-            RestartABDServerItem.Name = "RestartABDServerItem";
-            RestartABDServerItem.Size = new Size(183, 26);
-            RestartABDServerItem.Text = "重启ADB服务";
-            RestartABDServerItem.Click += RestartABDServerItemClick;
+            RestartADBServerItem.Name = "RestartADBServerItem";
+            RestartADBServerItem.Size = new Size(183, 26);
+            RestartADBServerItem.Text = "重启ADB服务";
+            RestartADBServerItem.Click += RestartADBServerItemClick;
             // 
             // CopyrightItem
             // 
@@ -130,7 +130,7 @@ namespace CallaTor
             APKPathConfigTbox.Size = new Size(196, 27);
             APKPathConfigTbox.TabIndex = 3;
             APKPathConfigTbox.Tag = "";
-            APKPathConfigTbox.DragEnter += APKPathConfigTboxdrog;
+            APKPathConfigTbox.DragEnter += APKPathConfigTboxDragEnter;
             // 
             // ADBInstallButton
             // 
@@ -210,7 +210,7 @@ namespace CallaTor
             Controls.Add(CheckSignBox);
             Controls.Add(ADBInstallButton);
             Controls.Add(APKPathConfigTbox);
-            Controls.Add(TopMostChickBox);
+            Controls.Add(TopMostCheckBox);
             Controls.Add(menuStrip);
             FormBorderStyle = FormBorderStyle.FixedSingle;
             Icon = (Icon)resources.GetObject("$this.Icon");
@@ -219,7 +219,7 @@ namespace CallaTor
             Name = "MainForm";
             StartPosition = FormStartPosition.CenterScreen;
             Text = "BELNELIX-Tools";
-            Load += TopMostFormClose;
+            Load += TopMostFormLoad;
             menuStrip.ResumeLayout(false);
             menuStrip.PerformLayout();
             ResumeLayout(false);

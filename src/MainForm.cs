@@ -25,9 +25,9 @@ namespace CallaTor
             return choosedeviceBox.Checked;
         }
 
-        private void TopMostChickBoxChange(object sender, EventArgs e)
+        private void TopMostCheckBoxChange(object sender, EventArgs e)
         {
-            if (TopMostChickBox.Checked == true)
+            if (TopMostCheckBox.Checked == true)
                 TopMost = true;
             else
                 TopMost = false;
@@ -70,18 +70,18 @@ namespace CallaTor
                 return;
             }
             // Quoted so a path containing spaces stays one argument.
-            string gotofilp_info = "\"" + APKPathConfigTbox.Text + "\"";
+            string quotedApkPath = "\"" + APKPathConfigTbox.Text + "\"";
             // Four command shapes: signing picks the part, and a ticked device box inserts the
             // device text before the path.
             if (CheckSignBox.Checked == false)
             {
                 if (choosedeviceBox.Checked == false)
                 {
-                    DoJob(Installer_part + " " + gotofilp_info);
+                    DoJob(Installer_part + " " + quotedApkPath);
                 }
                 else
                 {
-                    DoJob(Installer_part + " " + deviceBox.Text + " " + gotofilp_info);
+                    DoJob(Installer_part + " " + deviceBox.Text + " " + quotedApkPath);
                 }
             }
             else
@@ -89,17 +89,17 @@ namespace CallaTor
 
                 if (choosedeviceBox.Checked == false)
                 {
-                    DoJob(SignInstaller_part + " " + gotofilp_info);
+                    DoJob(SignInstaller_part + " " + quotedApkPath);
                 }
                 else
                 {
-                    DoJob(SignInstaller_part + " " + deviceBox.Text + " " + gotofilp_info);
+                    DoJob(SignInstaller_part + " " + deviceBox.Text + " " + quotedApkPath);
                 }
             }
 
         }
 
-        private void RestartABDServerItemClick(object sender, EventArgs e)
+        private void RestartADBServerItemClick(object sender, EventArgs e)
         {
             DoJob(RestartServer_part);
         }
@@ -124,13 +124,13 @@ namespace CallaTor
         /// Wired to Load, so the window starts on top; setting Checked also raises CheckedChanged,
         /// which sets TopMost again.
         /// </summary>
-        private void TopMostFormClose(object sender, EventArgs e)
+        private void TopMostFormLoad(object sender, EventArgs e)
         {
-            TopMostChickBox.Checked = true;
+            TopMostCheckBox.Checked = true;
             TopMost = true;
         }
 
-        private void APKPathConfigTboxdrog(object sender, EventArgs e)
+        private void APKPathConfigTboxDragEnter(object sender, EventArgs e)
         {
             // Wired to DragEnter: a dragged file is accepted and its path lands in the box.
             if (e is DragEventArgs drag && drag.Data.GetData(DataFormats.FileDrop) is string[] files)

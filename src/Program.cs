@@ -10,9 +10,9 @@ namespace CallaTor
         [STAThread]
         private static void Main()
         {
-            // ret is false when the named mutex already exists; this copy then exits with code 1.
-            Mutex mutex = new Mutex(true, "MutexName", out bool ret);
-            if (!ret)
+            // createdNew is false when the named mutex already exists; this copy then exits with code 1.
+            Mutex mutex = new Mutex(true, "MutexName", out bool createdNew);
+            if (!createdNew)
             {
                 _ = MessageBox.Show("BELNELIX-Tools已在运行,为避免错误,已禁止重复开启", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Environment.Exit(1);

@@ -33,7 +33,7 @@ namespace CallaTor.Tests
         {
             using MainForm main = Ui.Main();
             Assert.True(main.TopMost);
-            Ui.Find<CheckBox>(main, "TopMostChickBox").Checked = false;
+            Ui.Find<CheckBox>(main, "TopMostCheckBox").Checked = false;
             Assert.False(main.TopMost);
         }
 
@@ -147,7 +147,7 @@ namespace CallaTor.Tests
         {
             using MainForm main = Ui.Main();
             int closed = watch.Logged("connection closed");
-            Ui.Menu(main, "RestartABDServerItem");
+            Ui.Menu(main, "RestartADBServerItem");
             Assert.True(Watch.Until(() => watch.Logged("connection closed") > closed));
             Assert.True(Watch.Until(() =>
             {
