@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 namespace CallaTor
 {
@@ -41,9 +40,9 @@ namespace CallaTor
 
         private Label Cut2;
 
-        private Label label1;
+        private Label Cut3;
 
-        private TextBox BELNELIX4XCommandTest;
+        private TextBox BELNELIX4XCommandTextBox;
 
         private Label BELNELIX4X;
 
@@ -53,7 +52,7 @@ namespace CallaTor
 
         private TextBox GetTcpipBox;
 
-        private Button Resarttofastbotbutton;
+        private Button RebootButton;
 
         private RadioButton ToNormal;
 
@@ -83,7 +82,7 @@ namespace CallaTor
 
         private Button UninstallAppButton;
 
-        private Button DisEnableAppButton;
+        private Button DisableAppButton;
 
         private Button EnableAppButton;
 
@@ -137,18 +136,18 @@ namespace CallaTor
         {
             // A blank or all-space entry becomes "reset" so the command restores the default
             // density; a non-blank entry is passed as typed, including any spaces.
-            string text = ((InputDPISizeBox.Text.Replace(" ", "") == "") ? "reset" : InputDPISizeBox.Text);
-            if (!ArgumentsAreSafe(text))
+            string dpi = ((InputDPISizeBox.Text.Replace(" ", "") == "") ? "reset" : InputDPISizeBox.Text);
+            if (!ArgumentsAreSafe(dpi))
             {
                 return;
             }
             if (!ChooseDeviceCheckBox.Checked)
             {
-                ToolsLib.DoJob(ToolsLib.ChangeDPI_part + " " + text);
+                ToolsLib.DoJob(ToolsLib.ChangeDPI_part + " " + dpi);
             }
             else
             {
-                ToolsLib.DoJob($"{ToolsLib.ChangeDPI_part} {deviceBox.Text} {text}");
+                ToolsLib.DoJob($"{ToolsLib.ChangeDPI_part} {deviceBox.Text} {dpi}");
             }
         }
 
@@ -162,9 +161,9 @@ namespace CallaTor
             // Each blank dimension becomes an empty string; only when both are blank is the size
             // reset. If just one is blank, the change command gets an empty argument in that
             // position.
-            string text = ((InputWidthBox.Text.Replace(" ", "") == "") ? "" : InputWidthBox.Text);
-            string text2 = ((InputHeigthBox.Text.Replace(" ", "") == "") ? "" : InputHeigthBox.Text);
-            if (!ArgumentsAreSafe(text, text2))
+            string width = ((InputWidthBox.Text.Replace(" ", "") == "") ? "" : InputWidthBox.Text);
+            string height = ((InputHeigthBox.Text.Replace(" ", "") == "") ? "" : InputHeigthBox.Text);
+            if (!ArgumentsAreSafe(width, height))
             {
                 return;
             }
@@ -172,22 +171,22 @@ namespace CallaTor
             {
                 // Both fields empty means reset, matching the "留空则重置" hint on the screen tools
                 // label.
-                if (text == "" && text2 == "")
+                if (width == "" && height == "")
                 {
                     ToolsLib.DoJob(ToolsLib.ResetScreenSize_part ?? "");
                 }
                 else
                 {
-                    ToolsLib.DoJob($"{ToolsLib.ChangeScreenSize_part} {text} {text2}");
+                    ToolsLib.DoJob($"{ToolsLib.ChangeScreenSize_part} {width} {height}");
                 }
             }
-            else if (text == "" && text2 == "")
+            else if (width == "" && height == "")
             {
                 ToolsLib.DoJob(ToolsLib.ResetScreenSize_part + " " + deviceBox.Text);
             }
             else
             {
-                ToolsLib.DoJob($"{ToolsLib.ChangeScreenSize_part} {deviceBox.Text} {text} {text2}");
+                ToolsLib.DoJob($"{ToolsLib.ChangeScreenSize_part} {deviceBox.Text} {width} {height}");
             }
         }
 
@@ -248,7 +247,7 @@ namespace CallaTor
             // The two checkboxes act as a pair: each click checks one and clears the other. The
             // watch command is only shown for copying, so the execute button is hidden in watch
             // mode.
-            BELNELIX4XCommandTest.Text = ToolsLib.BELNELIX4XWatchCommand;
+            BELNELIX4XCommandTextBox.Text = ToolsLib.BELNELIX4XWatchCommand;
             AllowADeBugButton.Hide();
         }
 
@@ -256,11 +255,11 @@ namespace CallaTor
         {
             PCPart.Checked = true;
             WatchPart.Checked = false;
-            BELNELIX4XCommandTest.Text = ToolsLib.BELNELIX4XPCCommand;
+            BELNELIX4XCommandTextBox.Text = ToolsLib.BELNELIX4XPCCommand;
             AllowADeBugButton.Show();
         }
 
-        private void Resarttofastbotbutton_Click(object? sender, EventArgs e)
+        private void RebootButton_Click(object? sender, EventArgs e)
         {
             // The confirmation comes before validation, so a bad device ID is reported only after
             // the user agrees to reboot.
@@ -334,18 +333,18 @@ namespace CallaTor
         {
             // A blank port falls back to 5555, matching the placeholder text; any other entry must
             // still pass the character check.
-            string text = ((GetTcpipBox.Text.Replace(" ", "") == "") ? "5555" : GetTcpipBox.Text);
-            if (!ArgumentsAreSafe(text))
+            string port = ((GetTcpipBox.Text.Replace(" ", "") == "") ? "5555" : GetTcpipBox.Text);
+            if (!ArgumentsAreSafe(port))
             {
                 return;
             }
             if (!ChooseDeviceCheckBox.Checked)
             {
-                ToolsLib.DoJob("adb tcpip " + text);
+                ToolsLib.DoJob("adb tcpip " + port);
             }
             else
             {
-                ToolsLib.DoJob("adb -s " + deviceBox.Text + " tcpip " + text);
+                ToolsLib.DoJob("adb -s " + deviceBox.Text + " tcpip " + port);
             }
         }
 
@@ -425,7 +424,7 @@ namespace CallaTor
             }
         }
 
-        private void DisEnableAppButton_Click(object sender, EventArgs e)
+        private void DisableAppButton_Click(object sender, EventArgs e)
         {
             //禁用
             if (EnableAppTextBox.Text.Replace(" ", "") == "")
@@ -513,13 +512,13 @@ namespace CallaTor
             this.ShellButton = new System.Windows.Forms.Button();
             this.BELNELIXPartLabel = new System.Windows.Forms.Label();
             this.Cut2 = new System.Windows.Forms.Label();
-            this.label1 = new System.Windows.Forms.Label();
-            this.BELNELIX4XCommandTest = new System.Windows.Forms.TextBox();
+            this.Cut3 = new System.Windows.Forms.Label();
+            this.BELNELIX4XCommandTextBox = new System.Windows.Forms.TextBox();
             this.BELNELIX4X = new System.Windows.Forms.Label();
             this.AllowADeBugButton = new System.Windows.Forms.Button();
             this.OpenWirelessDebugButton = new System.Windows.Forms.Button();
             this.GetTcpipBox = new System.Windows.Forms.TextBox();
-            this.Resarttofastbotbutton = new System.Windows.Forms.Button();
+            this.RebootButton = new System.Windows.Forms.Button();
             this.ToNormal = new System.Windows.Forms.RadioButton();
             this.ToFastBoot = new System.Windows.Forms.RadioButton();
             this.To9008 = new System.Windows.Forms.RadioButton();
@@ -534,7 +533,7 @@ namespace CallaTor
             this.AppsToolsLabel = new System.Windows.Forms.Label();
             this.UninstalAppTextBox = new System.Windows.Forms.TextBox();
             this.UninstallAppButton = new System.Windows.Forms.Button();
-            this.DisEnableAppButton = new System.Windows.Forms.Button();
+            this.DisableAppButton = new System.Windows.Forms.Button();
             this.EnableAppButton = new System.Windows.Forms.Button();
             this.EnableAppTextBox = new System.Windows.Forms.TextBox();
             this.GotoIMEForm = new System.Windows.Forms.Button();
@@ -694,24 +693,24 @@ namespace CallaTor
             this.Cut2.TabIndex = 16;
             this.Cut2.Text = "-----------------------------------------------------------------------------";
             // 
-            // label1
+            // Cut3
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(-4, 578);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(471, 20);
-            this.label1.TabIndex = 17;
-            this.label1.Text = "-----------------------------------------------------------------------------";
+            this.Cut3.AutoSize = true;
+            this.Cut3.Location = new System.Drawing.Point(-4, 578);
+            this.Cut3.Name = "Cut3";
+            this.Cut3.Size = new System.Drawing.Size(471, 20);
+            this.Cut3.TabIndex = 17;
+            this.Cut3.Text = "-----------------------------------------------------------------------------";
             // 
-            // BELNELIX4XCommandTest
+            // BELNELIX4XCommandTextBox
             // 
-            this.BELNELIX4XCommandTest.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.BELNELIX4XCommandTest.Location = new System.Drawing.Point(5, 485);
-            this.BELNELIX4XCommandTest.Name = "BELNELIX4XCommandTest";
-            this.BELNELIX4XCommandTest.ReadOnly = true;
-            this.BELNELIX4XCommandTest.Size = new System.Drawing.Size(340, 27);
-            this.BELNELIX4XCommandTest.TabIndex = 18;
-            this.BELNELIX4XCommandTest.Text = "adb shell setprop service.adb.tcp.port 5555";
+            this.BELNELIX4XCommandTextBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.BELNELIX4XCommandTextBox.Location = new System.Drawing.Point(5, 485);
+            this.BELNELIX4XCommandTextBox.Name = "BELNELIX4XCommandTextBox";
+            this.BELNELIX4XCommandTextBox.ReadOnly = true;
+            this.BELNELIX4XCommandTextBox.Size = new System.Drawing.Size(340, 27);
+            this.BELNELIX4XCommandTextBox.TabIndex = 18;
+            this.BELNELIX4XCommandTextBox.Text = "adb shell setprop service.adb.tcp.port 5555";
             // 
             // BELNELIX4X
             // 
@@ -750,15 +749,15 @@ namespace CallaTor
             this.GetTcpipBox.Size = new System.Drawing.Size(118, 27);
             this.GetTcpipBox.TabIndex = 24;
             // 
-            // Resarttofastbotbutton
+            // RebootButton
             // 
-            this.Resarttofastbotbutton.Location = new System.Drawing.Point(32, 363);
-            this.Resarttofastbotbutton.Name = "Resarttofastbotbutton";
-            this.Resarttofastbotbutton.Size = new System.Drawing.Size(390, 37);
-            this.Resarttofastbotbutton.TabIndex = 25;
-            this.Resarttofastbotbutton.Text = "重启";
-            this.Resarttofastbotbutton.UseVisualStyleBackColor = true;
-            this.Resarttofastbotbutton.Click += new System.EventHandler(this.Resarttofastbotbutton_Click);
+            this.RebootButton.Location = new System.Drawing.Point(32, 363);
+            this.RebootButton.Name = "RebootButton";
+            this.RebootButton.Size = new System.Drawing.Size(390, 37);
+            this.RebootButton.TabIndex = 25;
+            this.RebootButton.Text = "重启";
+            this.RebootButton.UseVisualStyleBackColor = true;
+            this.RebootButton.Click += new System.EventHandler(this.RebootButton_Click);
             // 
             // ToNormal
             // 
@@ -910,16 +909,16 @@ namespace CallaTor
             this.UninstallAppButton.UseVisualStyleBackColor = true;
             this.UninstallAppButton.Click += new System.EventHandler(this.UninstallAppButton_Click);
             // 
-            // DisEnableAppButton
+            // DisableAppButton
             // 
-            this.DisEnableAppButton.Font = new System.Drawing.Font("Microsoft YaHei UI", 8F);
-            this.DisEnableAppButton.Location = new System.Drawing.Point(350, 177);
-            this.DisEnableAppButton.Name = "DisEnableAppButton";
-            this.DisEnableAppButton.Size = new System.Drawing.Size(94, 28);
-            this.DisEnableAppButton.TabIndex = 41;
-            this.DisEnableAppButton.Text = "禁用";
-            this.DisEnableAppButton.UseVisualStyleBackColor = true;
-            this.DisEnableAppButton.Click += new System.EventHandler(this.DisEnableAppButton_Click);
+            this.DisableAppButton.Font = new System.Drawing.Font("Microsoft YaHei UI", 8F);
+            this.DisableAppButton.Location = new System.Drawing.Point(350, 177);
+            this.DisableAppButton.Name = "DisableAppButton";
+            this.DisableAppButton.Size = new System.Drawing.Size(94, 28);
+            this.DisableAppButton.TabIndex = 41;
+            this.DisableAppButton.Text = "禁用";
+            this.DisableAppButton.UseVisualStyleBackColor = true;
+            this.DisableAppButton.Click += new System.EventHandler(this.DisableAppButton_Click);
             // 
             // EnableAppButton
             // 
@@ -958,7 +957,7 @@ namespace CallaTor
             this.Controls.Add(this.GotoIMEForm);
             this.Controls.Add(this.EnableAppButton);
             this.Controls.Add(this.EnableAppTextBox);
-            this.Controls.Add(this.DisEnableAppButton);
+            this.Controls.Add(this.DisableAppButton);
             this.Controls.Add(this.UninstallAppButton);
             this.Controls.Add(this.UninstalAppTextBox);
             this.Controls.Add(this.AppsToolsLabel);
@@ -973,13 +972,13 @@ namespace CallaTor
             this.Controls.Add(this.To9008);
             this.Controls.Add(this.ToFastBoot);
             this.Controls.Add(this.ToNormal);
-            this.Controls.Add(this.Resarttofastbotbutton);
+            this.Controls.Add(this.RebootButton);
             this.Controls.Add(this.GetTcpipBox);
             this.Controls.Add(this.OpenWirelessDebugButton);
             this.Controls.Add(this.AllowADeBugButton);
             this.Controls.Add(this.BELNELIX4X);
-            this.Controls.Add(this.BELNELIX4XCommandTest);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.BELNELIX4XCommandTextBox);
+            this.Controls.Add(this.Cut3);
             this.Controls.Add(this.Cut2);
             this.Controls.Add(this.BELNELIXPartLabel);
             this.Controls.Add(this.ShellButton);

@@ -86,10 +86,10 @@ namespace CallaTor.Tests
             Each(tools =>
             {
                 Func<string> blank = Ui.Answer(DialogResult.OK);
-                Ui.Click(tools, "DisEnableAppButton");
+                Ui.Click(tools, "DisableAppButton");
                 Assert.Equal("输入为空", blank());
                 Ui.Find<TextBox>(tools, "EnableAppTextBox").Text = "com.example.toggled";
-                Ui.Click(tools, "DisEnableAppButton");
+                Ui.Click(tools, "DisableAppButton");
                 Assert.True(Watch.Until(() => watch.Shell("pm list packages -d").Contains("package:com.example.toggled")));
                 Ui.Click(tools, "EnableAppButton");
                 Assert.True(Watch.Until(() => !watch.Shell("pm list packages -d").Contains("package:com.example.toggled")));
@@ -136,9 +136,9 @@ namespace CallaTor.Tests
             {
                 Ui.Find<RadioButton>(tools, mode).Checked = true;
                 Ui.Answer(DialogResult.No);
-                Ui.Click(tools, "Resarttofastbotbutton");
+                Ui.Click(tools, "RebootButton");
                 Func<string> question = Ui.Answer(DialogResult.Yes);
-                Ui.Click(tools, "Resarttofastbotbutton");
+                Ui.Click(tools, "RebootButton");
                 Assert.Equal("确定重启?", question());
                 Assert.True(Watch.Until(() => watch.Logged("OPEN reboot:" + target) == expected + 1));
                 expected++;
@@ -175,7 +175,7 @@ namespace CallaTor.Tests
         {
             Each(tools =>
             {
-                TextBox command = Ui.Find<TextBox>(tools, "BELNELIX4XCommandTest");
+                TextBox command = Ui.Find<TextBox>(tools, "BELNELIX4XCommandTextBox");
                 Button run = Ui.Find<Button>(tools, "AllowADeBugButton");
                 Ui.Raise(Ui.Find<CheckBox>(tools, "WatchPart"), "OnClick", EventArgs.Empty);
                 Assert.Equal("setprop service.adb.tcp.port 5555", command.Text);
