@@ -77,7 +77,7 @@ namespace CallaTor
             F5Button.TabIndex = 4;
             F5Button.Text = "刷新";
             F5Button.UseVisualStyleBackColor = true;
-            F5Button.Click += Frush;
+            F5Button.Click += RefreshListData;
             // 
             // IMEListForm
             // 
@@ -96,7 +96,7 @@ namespace CallaTor
             StartPosition = FormStartPosition.CenterScreen;
             Text = "激活输入法";
             TopMost = true;
-            Load += Frush;
+            Load += RefreshListData;
             ResumeLayout(false);
             PerformLayout();
         }

@@ -18,7 +18,7 @@ namespace CallaTor
             return (tools != null && tools.ChooseDeviceCheckBox.Checked) ? "adb -s " + tools.deviceBox.Text : "adb";
         }
 
-        private void Frush(object sender, EventArgs e)
+        private void RefreshListData(object sender, EventArgs e)
         {
             IMEListBox.Text = Output(Adb() + " shell ime list -a -s");
         }

@@ -77,7 +77,7 @@ namespace CallaTor
             F5Button.TabIndex = 4;
             F5Button.Text = "刷新";
             F5Button.UseVisualStyleBackColor = true;
-            F5Button.Click += Frush;
+            F5Button.Click += RefreshListData;
             // 
             // SelectDeviceForm
             // 

@@ -9,7 +9,7 @@ namespace CallaTor
             InitializeComponent();
         }
 
-        private void Frush(object sender, EventArgs e)
+        private void RefreshListData(object sender, EventArgs e)
         {
             DevicesListBox.Text = Get_Devices_List();
         }
